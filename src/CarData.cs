@@ -1,0 +1,4 @@
+public class CarData
+{
+    public CarStatus IDAndStatusJson = new CarStatus();
+}

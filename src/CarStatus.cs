@@ -1,0 +1,4 @@
+public class CarStatus
+{
+    public LockStatus status = LockStatus.Locked;
+}

@@ -1,0 +1,5 @@
+public enum CurrencyInGame
+{
+    Gold,
+    Cash
+}

@@ -1,0 +1,5 @@
+public enum LockStatus
+{
+    Locked,
+    Free
+}

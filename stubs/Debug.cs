@@ -1,0 +1,11 @@
+// Stand-in for UnityEngine.Debug: the log goes to stdout.
+namespace UnityEngine
+{
+    public static class Debug
+    {
+        public static void Log(object message)
+        {
+            System.Console.WriteLine(message);
+        }
+    }
+}

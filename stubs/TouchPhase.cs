@@ -1,0 +1,8 @@
+// Stand-in for UnityEngine.TouchPhase: the frame loop's touches only begin.
+namespace UnityEngine
+{
+    public enum TouchPhase
+    {
+        Began
+    }
+}
