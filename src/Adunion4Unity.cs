@@ -310,16 +310,16 @@ public class Adunion4Unity
         string location = "19";
 
         int adsCount = PlayerPrefs.GetInt(ADS_COUNT_KEY, 0);
-        if(GameProgress.instance.AllData.cars[5].IDAndStatusJson.status == LockStatus.Free && adsCount < 3)
+        if(GameProgress.instance.AllData.cars[20].IDAndStatusJson.status == LockStatus.Free && adsCount < 3)
         {
             adsCount = 3;
             PlayerPrefs.SetInt(ADS_COUNT_KEY, adsCount);
         }
-        if (GameProgress.instance.AllData.cars[10].IDAndStatusJson.status == LockStatus.Free && adsCount < 8) {
+        if (GameProgress.instance.AllData.cars[15].IDAndStatusJson.status == LockStatus.Free && adsCount < 8) {
             adsCount = 8;
             PlayerPrefs.SetInt(ADS_COUNT_KEY, adsCount);
         }
-        if (GameProgress.instance.AllData.cars[15].IDAndStatusJson.status == LockStatus.Free && adsCount < 16) {
+        if (GameProgress.instance.AllData.cars[17].IDAndStatusJson.status == LockStatus.Free && adsCount < 16) {
             adsCount = 16;
             PlayerPrefs.SetInt(ADS_COUNT_KEY, adsCount);
         }
