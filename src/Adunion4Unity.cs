@@ -169,7 +169,7 @@ public class Adunion4Unity
     public long getFakeServerTime()
     {
         System.DateTime UTCBaseTime = new System.DateTime(1970, 1, 1);
-        System.TimeSpan span = System.DateTime.Now - UTCBaseTime;
+        System.TimeSpan span = System.DateTime.UtcNow - UTCBaseTime;
         long ticks = span.Ticks / 10000000;
         return ticks;
     }
