@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Adunion4Unity 
 {
-    private readonly string AdndroidAdPackageName = "com.sdkcallnov.UnityCallNovOnline";
+    private readonly string AndroidAdClassName = "com.sdkcallnov.UnityCallNovOnline";
     private readonly string UnityPlayerName = "com.unity3d.player.UnityPlayer";
     private readonly string AndroidPayClassName = "paycom.paynovnew.PayCallNovOnline";
     internal bool isDebug = false;
@@ -34,7 +34,7 @@ public class Adunion4Unity
 
     private void Init()
     {
-        if (null == mAndroidAdClass) mAndroidAdClass = new AndroidJavaClass(AdndroidAdPackageName);
+        if (null == mAndroidAdClass) mAndroidAdClass = new AndroidJavaClass(AndroidAdClassName);
         if(null == mAndroidPayClass) mAndroidPayClass = new AndroidJavaClass(AndroidPayClassName);
         if (null == this.mActivity)
         {
