@@ -170,8 +170,7 @@ public class Adunion4Unity
     {
         System.DateTime UTCBaseTime = new System.DateTime(1970, 1, 1);
         System.TimeSpan span = System.DateTime.UtcNow - UTCBaseTime;
-        long ticks = span.Ticks / 10000000;
-        return ticks;
+        return span.Ticks / System.TimeSpan.TicksPerSecond;
     }
 
     /// <summary>
