@@ -116,7 +116,7 @@ public class AdVedioCallBack : MonoBehaviour
             if (Adunion4Unity.Instance.curIconName == Adunion4Unity.Instance.baseName)
             {
                 Adunion4Unity.Instance.ShowVideoAd("19");
-                SetCallback(new Action(giftCarVideoCallback));
+                SetCallback(giftCarVideoCallback);
             }
                 
         }
